@@ -896,7 +896,7 @@ namespace 分形2005
 
             for (int i = 0; i < 180; i++)
             {
-                Point point;
+                Point point = new Point();
                 double r = roseRates[i] / maxR * transR;
                 point.X = (int)(o.X + Math.Cos(i * 1.0 / 180 * Math.PI) * r);
                 point.Y = (int)(o.Y - Math.Sin(i * 1.0 / 180 * Math.PI) * r);

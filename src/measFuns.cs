@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
-using mpfun = 分形2005.mathPicFuns;
+using mpfun = 分形2005.mpfun;
 using mathFuns = 分形2005.mathFuns;
 namespace 分形2005
 {
