@@ -73,7 +73,7 @@ namespace 分形2005
                 saveFileDialog1.FileName = "";
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK && saveFileDialog1.FileName != "")
                 {
-                    pictureBox1.Image.Save(saveFileDialog1.FileName);
+                    pictureBox1.Image.Save(saveFileDialog1.FileName, saveFileDialog1.FilterIndex == 2 ? System.Drawing.Imaging.ImageFormat.Gif : System.Drawing.Imaging.ImageFormat.Png);
                 }
             }
             catch
