@@ -308,23 +308,16 @@ namespace 分形2005
         {
             int n = (int)Math.Ceiling(180.0 / interval);
             double[] freq = new double[n];
-            int count = 0;
 
             for (int i = 0; i < angles.Length; i++)
             {
-                // roseMap reports a direction out of range and skips it; it is skipped here too.
-                if (angles[i] < 0 || angles[i] >= n * interval)
-                {
-                    continue;
-                }
                 freq[(int)Math.Floor(angles[i] / interval)]++;
-                count++;
             }
             //求无序度
             double h = 0;
             for (int i = 0; i < freq.Length; i++)
             {
-                double p = freq[i] / count;
+                double p = freq[i] / angles.Length;
                 if (p != 0)
                 {
                     h += -p * Math.Log(p, n);

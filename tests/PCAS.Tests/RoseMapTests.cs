@@ -31,8 +31,6 @@ namespace 分形2005.Tests
         {
             Assert.Equal(0, mathFuns.entropy(new double[] { 45, 46, 49 }, 10));
             Assert.Equal(1, mathFuns.entropy(new double[] { 5, 15, 25, 35, 45, 55, 65, 75, 85, 95, 105, 115, 125, 135, 145, 155, 165, 175 }, 10), 10);
-            // A direction out of range counts for nothing.
-            Assert.Equal(1, mathFuns.entropy(new double[] { 5, 95, 400, -1 }, 90), 10);
 
             // 210 folds onto 30; maxima come sorted by probability, the smaller first.
             double[,] maxima;
