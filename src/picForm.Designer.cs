@@ -40,6 +40,7 @@ namespace 分形2005
             this.numericUpDown_prune = new System.Windows.Forms.NumericUpDown();
             this.distribution_btn = new System.Windows.Forms.Button();
             this.rose_btn = new System.Windows.Forms.Button();
+            this.boxCount_btn = new System.Windows.Forms.Button();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_threshold)).BeginInit();
@@ -186,6 +187,16 @@ namespace 分形2005
             this.rose_btn.UseVisualStyleBackColor = true;
             this.rose_btn.Click += new System.EventHandler(this.rose_btn_Click);
             // 
+            // boxCount_btn
+            // 
+            this.boxCount_btn.Location = new System.Drawing.Point(7, 307);
+            this.boxCount_btn.Name = "boxCount_btn";
+            this.boxCount_btn.Size = new System.Drawing.Size(140, 25);
+            this.boxCount_btn.TabIndex = 14;
+            this.boxCount_btn.Text = "Fractal dimension";
+            this.boxCount_btn.UseVisualStyleBackColor = true;
+            this.boxCount_btn.Click += new System.EventHandler(this.boxCount_btn_Click);
+            // 
             // pictureBox1
             // 
             this.pictureBox1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
@@ -204,6 +215,7 @@ namespace 分形2005
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(660, 520);
             this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.boxCount_btn);
             this.Controls.Add(this.rose_btn);
             this.Controls.Add(this.distribution_btn);
             this.Controls.Add(this.numericUpDown_prune);
@@ -241,6 +253,7 @@ namespace 分形2005
         private System.Windows.Forms.NumericUpDown numericUpDown_prune;
         private System.Windows.Forms.Button distribution_btn;
         private System.Windows.Forms.Button rose_btn;
+        private System.Windows.Forms.Button boxCount_btn;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
     }

@@ -185,5 +185,42 @@ namespace 分形2005
             form.MdiParent = mainForm;
             form.Show();
         }
+
+        // Box counting on the top-left square whose side has many divisors: D is the slope of
+        // log N(r) against log(1/r).
+        private void boxCount_btn_Click(object sender, EventArgs e)
+        {
+            if (picOrigin == null)
+            {
+                return;
+            }
+            bool[,] picBool = getBool();
+            picFuns.regSide = mathFuns.moreDivisorNum(Math.Min(picBool.GetLength(0), picBool.GetLength(1)), 0.8);
+            bool[,] region = picFuns.delFrame(picBool, new Rectangle(0, 0, picFuns.regSide, picFuns.regSide));
+            List<double> X = new List<double>();
+            List<double> Y = new List<double>();
+            Stack<Object> rows = new Stack<Object>();
+            for (int r = 1; r < picFuns.regSide; r++)
+            {
+                if (picFuns.regSide % r != 0)
+                {
+                    continue;
+                }
+                int N = picFuns.countBlackGridNum(region, r);
+                rows.Push(new string[] { r.ToString(), N.ToString() });
+                if (N > 0)
+                {
+                    X.Add(Math.Log(1.0 / r));
+                    Y.Add(Math.Log(N));
+                }
+            }
+            double fitR, a;
+            double D = mathFuns.linear(X.ToArray(), Y.ToArray(), out fitR, out a);
+            dataBox box = new dataBox(rows);
+            box.MdiParent = mainForm;
+            box.setColumnName("Box side", "Boxes");
+            box.Show();
+            bottomLabel1.Text = "Fractal dimension (box counting): " + Math.Round(D, 4) + ", r: " + Math.Round(fitR, 4);
+        }
     }
 }

@@ -138,6 +138,21 @@ namespace 分形2005.Tests
         }
 
         [Fact]
+        public void FractalDimensionOfALineIsOne()
+        {
+            string file = UI.DrawPng(200, 200, g => g.FillRectangle(Brushes.Black, 0, 100, 200, 1));
+            regionForm main;
+            picForm pic = UI.StartPicForm(out main);
+            pic.openPic(file);
+            UI.Click(pic, "boxCount_btn_Click");
+
+            // The side is 180, whose divisors below it are the 17 box sizes.
+            Assert.Equal("Fractal dimension (box counting): 1, r: 1", pic.bottomLabel1.Text);
+            Assert.Equal(17, Table(main).Rows.Count);
+            main.Close();
+        }
+
+        [Fact]
         public void RoseDiagramOpensAsAChildOfTheMainWindow()
         {
             regionForm main;
