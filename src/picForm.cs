@@ -156,14 +156,19 @@ namespace 分形2005
             Bitmap picResult = new Bitmap(pAreaID.GetLength(0), pAreaID.GetLength(1));
             picFuns.arrayToPic(pAreaID, picResult, new Rectangle(0, 0, picResult.Width, picResult.Height));
             pictureBox1.Image = picResult;
-            dataBox box = new dataBox(rows);
-            box.MdiParent = mainForm;
-            box.setColumnName(columnNames);
-            box.Show();
+            showTable(rows, columnNames);
             valueA = A;
             valueB = B;
             nameA = Aname;
             nameB = Bname;
+        }
+
+        private void showTable(Stack<Object> rows, params string[] columnNames)
+        {
+            dataBox box = new dataBox(rows);
+            box.MdiParent = mainForm;
+            box.setColumnName(columnNames);
+            box.Show();
         }
 
         private void distribution_btn_Click(object sender, EventArgs e)
@@ -216,10 +221,7 @@ namespace 分形2005
             }
             double fitR, a;
             double D = mathFuns.linear(X.ToArray(), Y.ToArray(), out fitR, out a);
-            dataBox box = new dataBox(rows);
-            box.MdiParent = mainForm;
-            box.setColumnName("Box side", "Boxes");
-            box.Show();
+            showTable(rows, "Box side", "Boxes");
             bottomLabel1.Text = "Fractal dimension (box counting): " + Math.Round(D, 4) + ", r: " + Math.Round(fitR, 4);
         }
     }
