@@ -295,10 +295,16 @@ namespace 分形2005
                         counter += 1;
                     }
                 }
-                // 因为线的两个节点是图元轮廓线或轮廓线交点，线宽度很小，平均值应该去掉这两个点
-                averWidth -= allWidth[allLine[i].A.X, allLine[i].A.Y];
-                averWidth -= allWidth[allLine[i].B.X, allLine[i].B.Y];
-                allLine[i].averWidth = averWidth / (counter - 2);
+                // 因为线的两个节点是图元轮廓线或轮廓线交点，线宽度很小，平均值应该去掉这两个点（只去掉计入的，且至少留下一个点）
+                foreach (vPoint end in new vPoint[] { allLine[i].A, allLine[i].B })
+                {
+                    if (allWidth[end.X, end.Y] > 0 && counter > 1)
+                    {
+                        averWidth -= allWidth[end.X, end.Y];
+                        counter -= 1;
+                    }
+                }
+                allLine[i].averWidth = counter > 0 ? averWidth / counter : 0;
             }
             for (int k = 0; k < allLine.Length; k++)
             {

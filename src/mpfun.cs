@@ -636,9 +636,9 @@ namespace 分形2005
                  // Each round finds the pixels xiHua flags in the current image and whitens them
                  // in picFrame, so free ends retreat round by round.
                  pic03 = xiHua(picFrame);
-                 for (int j = 0; j < picRow-1; j++)
+                 for (int j = 0; j < picRow+1; j++)
                  {
-                     for (int k = 0; k < picCol-1; k ++)
+                     for (int k = 0; k < picCol+1; k ++)
                      {
                          if (pic03[j, k] == true)
                          {

@@ -24,6 +24,22 @@ namespace 分形2005.Tests
         }
 
         [Fact]
+        public void AverageWidthLeavesOutOnlyTheEndsItCounted()
+        {
+            line crack = new line();
+            crack.A = new vPoint(0, 0);
+            crack.B = new vPoint(3, 0);
+            for (int x = 0; x < 4; x++)
+            {
+                crack.items.Push(new System.Drawing.Point(x, 0));
+            }
+            crack.itemArray = crack.items.ToArray();
+            double[,] width = { { 0 }, { 4 }, { 6 }, { 2 } };
+            line.addAverWidth(width, new[] { crack });
+            Assert.Equal(5, crack.averWidth);
+        }
+
+        [Fact]
         public void GujiaThinsAThickBarToAOnePixelLine()
         {
             bool[,] bar = new bool[30, 15];
@@ -95,6 +111,20 @@ namespace 分形2005.Tests
             Assert.True(pruned[10, 3]);
             Assert.False(pruned[2, 2]);
             Assert.False(pruned[17, 2]);
+
+            // A spur ending in the second last row is pruned as well.
+            pic = UI.Pic(
+                "....................",
+                "....................",
+                "....................",
+                "....................",
+                "..################..",
+                "..........#.........",
+                "..........#.........",
+                "....................");
+            pruned = mpfun.caiJian(pic, 3);
+            Assert.Equal(16, UI.BlackCount(pruned));
+            Assert.True(pruned[10, 6]);
         }
 
         [Fact]
