@@ -106,7 +106,12 @@ namespace 分形2005
             int count = 0;
             int w = picIn.GetLength(0);
             int h = picIn.GetLength(1);
-            while (count < num)
+            bool hasBlack = false; // 没有黑点时不抽取，否则下面的循环不会结束
+            foreach (bool white in picIn)
+            {
+                hasBlack |= !white;
+            }
+            while (hasBlack && count < num)
             {
                 int rndx = rnd.Next(w);
                 int rndy = rnd.Next(h);
@@ -131,7 +136,7 @@ namespace 分形2005
             double maxWidth = 0;
             double temWidth;
             Stack<Point> randPoints = measFuns.selectBlackPoint(picIn, randNum);
-            while (randNum > 0)
+            while (randNum > 0 && randPoints.Count > 0)
             {
                 Point temP = randPoints.Pop();
                 temWidth = measFuns.getWidth(temP, aroundPoint, picIn);

@@ -40,6 +40,15 @@ namespace 分形2005.Tests
         }
 
         [Fact]
+        public void SampleWidthOfAnImageWithNoBlackEnds()
+        {
+            bool[,] white = UI.Pic("....", "....");
+            System.Threading.Tasks.Task<double> sample = System.Threading.Tasks.Task.Run(() => measFuns.sampleWidth(white, mathFuns.getAroundPoints(3), 5));
+            Assert.True(sample.Wait(5000));
+            Assert.Equal(0, sample.Result);
+        }
+
+        [Fact]
         public void GujiaThinsAThickBarToAOnePixelLine()
         {
             bool[,] bar = new bool[30, 15];
