@@ -382,7 +382,7 @@ namespace 分形2005
         public static Size pictureBoxSize(Bitmap picOrigin, int maxWidth, int maxHeight)
         {
             int w = 0, h = 0;
-            if ((picOrigin.Width / maxWidth) > (picOrigin.Height / maxHeight))
+            if (((double)picOrigin.Width / maxWidth) > ((double)picOrigin.Height / maxHeight))
             {
                 w = maxWidth;
                 h = maxWidth * picOrigin.Height / picOrigin.Width;

@@ -49,6 +49,15 @@ namespace 分形2005.Tests
         }
 
         [Fact]
+        public void PictureBoxSizeFitsAWideImageSmallerThanTheBox()
+        {
+            using (System.Drawing.Bitmap wide = new System.Drawing.Bitmap(300, 100))
+            {
+                Assert.Equal(new System.Drawing.Size(400, 133), picFuns.pictureBoxSize(wide, 400, 400));
+            }
+        }
+
+        [Fact]
         public void GujiaThinsAThickBarToAOnePixelLine()
         {
             bool[,] bar = new bool[30, 15];
