@@ -42,7 +42,11 @@ namespace 分形2005
         //右键菜单：copy()
         private void copyCToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(dataGridView_1.GetClipboardContent().GetData(DataFormats.Text).ToString());
+            DataObject content = dataGridView_1.GetClipboardContent();
+            if (content != null)
+            {
+                Clipboard.SetText(content.GetData(DataFormats.Text).ToString());
+            }
         }
     }
 }

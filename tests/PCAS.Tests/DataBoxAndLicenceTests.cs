@@ -30,6 +30,9 @@ namespace 分形2005.Tests
             table.Rows[1].Cells[1].Selected = true;
             UI.Click(box, "copyCToolStripMenuItem_Click");
             Assert.Equal("2\t121", Clipboard.GetText().Trim());
+            table.ClearSelection();
+            UI.Click(box, "copyCToolStripMenuItem_Click");
+            Assert.Equal("2\t121", Clipboard.GetText().Trim());
             box.Close();
 
             dataBox counts = new dataBox(new[] { 5, 7 });
