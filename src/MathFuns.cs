@@ -338,11 +338,12 @@ namespace 分形2005
             for (int i = 0; i < data.Length; i++)
             {
                 cc = cc + data[i];
-                rs = rs + data[i] * i;
+                rs = rs + (double)data[i] * i;
             }
             double avg = rs / cc;
             double value;
-            int c1, s1, r1, r2;
+            int c1, s1;
+            double r1, r2;
             do
             {
                 c1 = 0;
@@ -354,12 +355,12 @@ namespace 分形2005
                     if (i < avg)
                     {
                         s1 = s1 + data[i];
-                        r1 = r1 + i * data[i];
+                        r1 = r1 + (double)i * data[i];
                     }
                     else
                     {
                         c1 = c1 + data[i];
-                        r2 = r2 + i * data[i];
+                        r2 = r2 + (double)i * data[i];
                     }
                 }
                 value = avg;

@@ -29,8 +29,8 @@ namespace 分形2005.Tests
             picForm pic = UI.StartPicForm(out main);
             pic.openPic(file);
 
-            // R+G+B sums 180 and 765 meet at 472, which is 157 per channel.
-            Assert.Equal(157m, UI.Get<NumericUpDown>(pic, "numericUpDown_threshold").Value);
+            // R+G+B sums 180 and 765 meet at 472.5, which is 157.5 per channel and rounds to 158.
+            Assert.Equal(158m, UI.Get<NumericUpDown>(pic, "numericUpDown_threshold").Value);
             Assert.Equal(new Size(60, 40), UI.Get<PictureBox>(pic, "pictureBox1").Image.Size);
             main.Close();
         }

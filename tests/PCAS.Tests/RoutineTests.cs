@@ -24,6 +24,15 @@ namespace 分形2005.Tests
         }
 
         [Fact]
+        public void OptimalThresholdOfATwelveMegapixelHistogram()
+        {
+            int[] histogram = new int[768];
+            histogram[0] = 3000000;
+            histogram[765] = 9000000;
+            Assert.Equal(382.5, mathFuns.optimalT(histogram));
+        }
+
+        [Fact]
         public void AverageWidthLeavesOutOnlyTheEndsItCounted()
         {
             line crack = new line();
