@@ -539,12 +539,10 @@ namespace 分形2005
             Eyy = sumY2 - (double)n * averageY * averageY;
             Exy = sumMulXY - (double)n * averageX * averageY;
 
-            r = Math.Abs(Exy / Math.Sqrt(Exx * Eyy));
-
-            if (Exx == 0) { slope = double.MaxValue; }
-            else if (Eyy == 0) { slope = 0; }
+            if (Exx == 0) { slope = double.MaxValue; r = 1; }
+            else if (Eyy == 0) { slope = 0; r = 1; }
             else
-            { slope = Exy / Exx; }
+            { slope = Exy / Exx; r = Math.Abs(Exy / Math.Sqrt(Exx * Eyy)); }
 
             a = averageY - slope * averageX;
             return slope;

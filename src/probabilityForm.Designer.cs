@@ -393,7 +393,7 @@ namespace 分形2005
             // 
             // textBox_areaAver
             // 
-            this.textBox_areaAver.Location = new System.Drawing.Point(300, 252);
+            this.textBox_areaAver.Location = new System.Drawing.Point(300, 250);
             this.textBox_areaAver.Name = "textBox_areaAver";
             this.textBox_areaAver.Size = new System.Drawing.Size(103, 21);
             this.textBox_areaAver.TabIndex = 36;

@@ -647,7 +647,7 @@ namespace 分形2005
                 }
                 catch
                 {
-                    break;
+                    continue;
                 }
             }
 

@@ -30,7 +30,7 @@ namespace 分形2005
                     }
                     catch
                     {
-                        break;
+                        continue;
                     }
                 }
                 if (inStack.Count == 0)
@@ -48,7 +48,12 @@ namespace 分形2005
                     width = 1240;
                 }
                 System.Drawing.Bitmap roseMap = mathFuns.drawRoseMap(roseMapArray, width);
+                System.Drawing.Image oldRoseMap = pictureBox1.Image;
                 pictureBox1.Image = roseMap;
+                if (oldRoseMap != null)
+                {
+                    oldRoseMap.Dispose();
+                }
 
                 double en = mathFuns.entropy(indata, 10);
                 textBox1.Text = Math.Round(en, 4).ToString();
