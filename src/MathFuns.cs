@@ -744,7 +744,7 @@ namespace 分形2005
                 }
             }
             point2MaoPao(points);
-            Point[] bs = new Point[len * 4]; ;
+            Point[] bs = new Point[len * 4];
             for (int i = 0; i < len; i++)
             {
                 bs[4 * i].X = points[i].x; bs[4 * i].Y = points[i].y;

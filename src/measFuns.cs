@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
-using mpfun = 分形2005.mpfun;
-using mathFuns = 分形2005.mathFuns;
 namespace 分形2005
 {
     class measFuns

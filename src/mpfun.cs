@@ -651,7 +651,7 @@ namespace 分形2005
 
              // Endpoints of the shortened skeleton, cropped to image size and inverted so they
              // become black pixels on white.
-             bool[,] pic07 = xiHua(picFrame); ;
+             bool[,] pic07 = xiHua(picFrame);
             pic07 = delFrame(pic07);
             for (int i = 0; i < pic07.GetLength(0); i++)
             {
