@@ -107,16 +107,15 @@ namespace 分形2005
             for (int i = 0; i <= ss; i++)
                 floorValues[i] = Math.Pow(ResRate, i) * minD;
 
-            double[] Num = matrixFuns.getNAs(AData, floorValues);
-            double[] lowerVs = Num;
+            double[] lowerVs = matrixFuns.getNAs(AData, floorValues);
 
-            double starValue = floorValues[0];
+            double startValue = floorValues[0];
             double pratio = Math.Pow(2, 0.01);
-            int plength = (int)Math.Floor(Math.Log10(matrixFuns.max(AData) / starValue) / Math.Log10(pratio));
+            int plength = (int)Math.Floor(Math.Log10(matrixFuns.max(AData) / startValue) / Math.Log10(pratio));
 
             double[] diameters = new double[plength + 1];
             for (int i = 0; i < plength + 1; i++)
-                diameters[i] = Math.Pow(pratio, i) * starValue;
+                diameters[i] = Math.Pow(pratio, i) * startValue;
 
             double[] hDiameters = new double[plength];
             for (int i = 0; i < plength; i++)
@@ -200,8 +199,7 @@ namespace 分形2005
             for (int i = 0; i <= ss; i++)
                 floorValues[i] = Math.Pow(ResRate, i) * minD;
 
-            double[] Num = matrixFuns.getNAs(AData, floorValues);
-            double[] lowerVs = Num;
+            double[] lowerVs = matrixFuns.getNAs(AData, floorValues);
 
             //
             //把大于ANum(i)的值赋给ANum(i - 1)，每i循环一次概率分布将往下推一级
@@ -223,13 +221,13 @@ namespace 分形2005
             }
 
 
-            double starValue = floorValues[0];
+            double startValue = floorValues[0];
             double pratio = Math.Pow(2, 0.01);
-            int plength = (int)Math.Floor(Math.Log10(matrixFuns.max(AData) / starValue) / Math.Log10(pratio));
+            int plength = (int)Math.Floor(Math.Log10(matrixFuns.max(AData) / startValue) / Math.Log10(pratio));
 
             double[] diameters = new double[plength + 1];
             for (int i = 0; i < plength + 1; i++)
-                diameters[i] = Math.Pow(pratio, i) * starValue;
+                diameters[i] = Math.Pow(pratio, i) * startValue;
 
             double[] hDiameters = new double[plength];
             for (int i = 0; i < plength; i++)

@@ -873,32 +873,32 @@ namespace 分形2005
                     pic[i, j] = picIn[i, j];
                 }
             }
-            bool hava = true;
+            bool have = true;
             Stack<vPoint> points;
             Stack<gPoint> nodes = new Stack<gPoint>();
             vPoint first = new vPoint();
-            while (hava)
+            while (have)
             {
-                hava = false;
+                have = false;
                 for (int w2 = 0; w2 < w; w2++)
                 {
                     for (int h2 = 0; h2 < h; h2++)
                     {
                         if (pic[w2, h2] > 0)
                         {
-                            hava = true;
+                            have = true;
                             first.X = w2;
                             first.Y = h2;
                             first.type = pic[w2, h2];
                             break;
                         }
                     }
-                    if (hava)
+                    if (have)
                     {
                         break;
                     }
                 }
-                if (!hava)
+                if (!have)
                 {
                     break;
                 }
@@ -1285,7 +1285,7 @@ namespace 分形2005
         /// 统计所有line的长度
         /// </summary>
         /// <param name="allLine"></param>
-        public static void setLenght(line[] allLine)
+        public static void setLength(line[] allLine)
         {
             for (int i = 0; i < allLine.Length; i++)
             {

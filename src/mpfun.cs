@@ -756,10 +756,10 @@ namespace 分形2005
             // both axes, so the element is read as a square with an odd side.
             int eleRowNum = element.GetLength(0);
             int eleColNum = element.GetLength(1);
-            int eleHaslRow = (eleRowNum - 1) / 2;
+            int eleHalfRow = (eleRowNum - 1) / 2;
             // White padding of the half-size keeps every probe in range and treats the outside as
             // background, so black shapes that touch the edge are eroded from it.
-            bool[,] pic = addFrame(picIn, eleHaslRow);
+            bool[,] pic = addFrame(picIn, eleHalfRow);
             int rowNum = picIn.GetLength(0);
             int colNum = picIn.GetLength(1);
 
@@ -787,8 +787,8 @@ namespace 分形2005
                 {
                     if (element[i, j] == false)
                     {
-                        pos[count, 0] = i - eleHaslRow;
-                        pos[count, 1] = j - eleHaslRow;
+                        pos[count, 0] = i - eleHalfRow;
+                        pos[count, 1] = j - eleHalfRow;
                         count++;
                     }
                 }
@@ -803,7 +803,7 @@ namespace 分形2005
                 {
                     for (int k = 0; k < count; k++)
                     {
-                        if (pic[i + pos[k, 0] + eleHaslRow, j + pos[k, 1] + eleHaslRow] == true)
+                        if (pic[i + pos[k, 0] + eleHalfRow, j + pos[k, 1] + eleHalfRow] == true)
                         {
                             picMove[i, j] = true;
                             break;
@@ -841,14 +841,14 @@ namespace 分形2005
             
            
 
-            int eleHasThick = (eleRowNum - 1) / 2;
+            int eleHalfThick = (eleRowNum - 1) / 2;
             // The padding is twice the half-size h, and the output is h larger on each side, so
             // output (i,j) covers input (i-h, j-h) and shapes can grow past the original edge; a
             // 100x80 image with a 5x5 element (h=2) gives 104x84.
-            bool[,] pic = addFrame(picIn, eleHasThick * 2);
+            bool[,] pic = addFrame(picIn, eleHalfThick * 2);
 
-            int rowNum = picIn.GetLength(0) + eleHasThick * 2;
-            int colNum = picIn.GetLength(1) + eleHasThick * 2;
+            int rowNum = picIn.GetLength(0) + eleHalfThick * 2;
+            int colNum = picIn.GetLength(1) + eleHalfThick * 2;
 
             bool[,] picMove = new bool[rowNum, colNum];
 
@@ -873,8 +873,8 @@ namespace 分形2005
                 {
                     if (element[i, j] == false)
                     {
-                        pos[count, 0] = i - eleHasThick;
-                        pos[count, 1] = j - eleHasThick;
+                        pos[count, 0] = i - eleHalfThick;
+                        pos[count, 1] = j - eleHalfThick;
                         count++;
                     }
                 }
@@ -890,7 +890,7 @@ namespace 分形2005
                     
                     for (int k = 0; k < count; k++)
                     {
-                        if (pic[i + pos[k, 0] + eleHasThick, j + pos[k, 1] + eleHasThick] == false)
+                        if (pic[i + pos[k, 0] + eleHalfThick, j + pos[k, 1] + eleHalfThick] == false)
                         {
                             picMove[i, j] = false;
                             break;
@@ -1055,8 +1055,8 @@ namespace 分形2005
             // half-size.
             int eleRowNum = element.GetLength(0);
             int eleColNum = element.GetLength(1);
-            int eleHasThick = (eleRowNum - 1) / 2;
-            bool[,] pic = addFrame(picIn, eleHasThick);
+            int eleHalfThick = (eleRowNum - 1) / 2;
+            bool[,] pic = addFrame(picIn, eleHalfThick);
 
             int rowNum = picIn.GetLength(0) ;
             int colNum = picIn.GetLength(1) ;
@@ -1083,8 +1083,8 @@ namespace 分形2005
                 {
                     if (element[i, j] == false)
                     {
-                        pos[count, 0] = i - eleHasThick;
-                        pos[count, 1] = j - eleHasThick;
+                        pos[count, 0] = i - eleHalfThick;
+                        pos[count, 1] = j - eleHalfThick;
                         count++;
                     }
                 }
@@ -1098,7 +1098,7 @@ namespace 分形2005
                     for (int k = 0; k < count; k++)
                     {
                        
-                        if (pic[i + pos[k, 0] + eleHasThick, j + pos[k, 1] + eleHasThick] == false)
+                        if (pic[i + pos[k, 0] + eleHalfThick, j + pos[k, 1] + eleHalfThick] == false)
                         {
                             picMove[i, j] = false;
                             break;

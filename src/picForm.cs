@@ -126,7 +126,7 @@ namespace 分形2005
                 allLine[i].itemArray = allLine[i].items.ToArray();
                 allLine[i].id = i + 1;
             }
-            measFuns.setLenght(allLine);
+            measFuns.setLength(allLine);
             measFuns.haveOverWidth = false;
             line.addAverWidth(measFuns.getAllWidth(picGuJia, picBool, mathFuns.getAroundPoints((int)numericUpDown_maxWidth.Value)), allLine);
             line.addLength1(allLine);

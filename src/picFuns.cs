@@ -57,7 +57,7 @@ namespace 分形2005
         {
             int w = picIn.Width;
             int h = picIn.Height;
-            Bitmap picRevers = new Bitmap(w, h);
+            Bitmap picReverse = new Bitmap(w, h);
             int i, j;
             for (i = 0; i < w; i++)
             {
@@ -65,16 +65,16 @@ namespace 分形2005
                 {
                     if (picIn.GetPixel(i, j).R == 0)
                     {
-                        picRevers.SetPixel(i, j, Color.White);
+                        picReverse.SetPixel(i, j, Color.White);
                     }
                     else
                     {
-                        picRevers.SetPixel(i, j, Color.Black);
+                        picReverse.SetPixel(i, j, Color.Black);
                     }
                 }
             }
 
-            return picRevers;
+            return picReverse;
         }
         public static Bitmap pointsToPic(System.Collections.Generic.Stack<Point> points, Color pColor)
         {
