@@ -393,7 +393,7 @@ namespace 分形2005
                 sum += (data[r1, r2]);
 
             }
-            double avg = (double)sum / (double)number;
+            double avg = (double)sum / number;
             return avg;
         }
 
@@ -533,9 +533,9 @@ namespace 分形2005
             averageY = sumY / n;
 
             double Exx, Eyy, Exy;
-            Exx = sumX2 - (double)n * averageX * averageX;
-            Eyy = sumY2 - (double)n * averageY * averageY;
-            Exy = sumMulXY - (double)n * averageX * averageY;
+            Exx = sumX2 - n * averageX * averageX;
+            Eyy = sumY2 - n * averageY * averageY;
+            Exy = sumMulXY - n * averageX * averageY;
 
             if (Exx == 0) { slope = double.MaxValue; r = 1; }
             else if (Eyy == 0) { slope = 0; r = 1; }
@@ -946,7 +946,7 @@ namespace 分形2005
             }
             else
             {
-                double k = (double)(B.Y - A.Y) / (double)(B.X - A.X);
+                double k = (double)(B.Y - A.Y) / (B.X - A.X);
                 double b = A.Y - A.X * k;
 
                 if (Math.Abs(k) < 1)

@@ -210,11 +210,11 @@ namespace 分形2005
             {
                 if (allLine[k].A.parent.type == 1)
                 {
-                    allLine[k].itemsLength += (double)Math.Ceiling(allLine[k].averWidth) / 2;
+                    allLine[k].itemsLength += Math.Ceiling(allLine[k].averWidth) / 2;
                 }
                 if (allLine[k].B.parent.type == 1)
                 {
-                    allLine[k].itemsLength += (double)Math.Ceiling(allLine[k].averWidth) / 2;
+                    allLine[k].itemsLength += Math.Ceiling(allLine[k].averWidth) / 2;
                 }
             }
         }

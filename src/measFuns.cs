@@ -36,7 +36,7 @@ namespace 分形2005
                 }
                 else
                 {
-                    num0 = num0 + Math.Sqrt((double)(p.X * p.X + p.Y * p.Y)) * 0.5;
+                    num0 = num0 + Math.Sqrt(p.X * p.X + p.Y * p.Y) * 0.5;
                 }
             }
             return num0;

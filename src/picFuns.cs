@@ -157,7 +157,7 @@ namespace 分形2005
         {
             int[,] picSumRGB = new int[picIn.Width, picIn.Height];
             double curProgress = 0;
-            double progressUnit = (double)picFuns.progressBar1.Maximum / (double)picIn.Width;
+            double progressUnit = (double)picFuns.progressBar1.Maximum / picIn.Width;
 
             for (int i = 0; i < picIn.Width; i++)
             {
@@ -176,7 +176,7 @@ namespace 分形2005
         {
             int[,] picSumRGB = new int[picIn.Width, picIn.Height];
             double curProgress = 0;
-            double progressUnit = (double)picFuns.progressBar1.Maximum / (double)picIn.Width;
+            double progressUnit = (double)picFuns.progressBar1.Maximum / picIn.Width;
 
             for (int i = 0; i < picIn.Width; i++)
             {
@@ -199,7 +199,7 @@ namespace 分形2005
             int w = sumRGB.GetLength(0);
             int h = sumRGB.GetLength(1);
             double curProgress = 0;
-            double progressUnit = (double)picFuns.progressBar1.Maximum / (double)w;
+            double progressUnit = (double)picFuns.progressBar1.Maximum / w;
 
             for (int i = 0; i < w; i++)
             {
@@ -224,7 +224,7 @@ namespace 分形2005
             int sum;
             bool[,] picOrigin_bool = new bool[picIn.Width, picIn.Height];
             double curProgress = 0;
-            double progressUnit = (double)picFuns.progressBar1.Maximum / (double)picIn.Width;
+            double progressUnit = (double)picFuns.progressBar1.Maximum / picIn.Width;
 
             for (int i = 0; i < picIn.Width; i++)
             {
@@ -268,7 +268,7 @@ namespace 分形2005
             max *= i1 + i2 + i3;
             bool[,] picOrigin_bool = new bool[picIn.Width, picIn.Height];
             double curProgress = 0;
-            double progressUnit = (double)picFuns.progressBar1.Maximum / (double)picIn.Width;
+            double progressUnit = (double)picFuns.progressBar1.Maximum / picIn.Width;
 
             for (int i = 0; i < picIn.Width; i++)
             {
@@ -290,7 +290,7 @@ namespace 分形2005
         public static void boolToWB(bool[,] picIn_bool, Bitmap picResultOrigin)
         {
             double curProgress = 0;
-            double progressUnit = (double)picFuns.progressBar1.Maximum / (double)picResultOrigin.Width;
+            double progressUnit = (double)picFuns.progressBar1.Maximum / picResultOrigin.Width;
 
             for (int i = 0; i < picResultOrigin.Width; i++)
             {
@@ -792,7 +792,7 @@ namespace 分形2005
                     p = find8SideID(pointCur.X, pointCur.Y, pAreaID, iW, iH);
                     if (p > 1)
                     {
-                        pAreaID[pointCur.X, pointCur.Y] = -(int)p;
+                        pAreaID[pointCur.X, pointCur.Y] = -p;
                         pNewWhite.Push(pointCur);
                     }
                     else
@@ -839,7 +839,7 @@ namespace 分形2005
                     p = findFourSideID(pointCur.X, pointCur.Y, pAreaID);
                     if (p > 1)
                     {
-                        pAreaID[pointCur.X, pointCur.Y] = -(int)p;
+                        pAreaID[pointCur.X, pointCur.Y] = -p;
                         pNewWhite.Push(pointCur);
                     }
                     else
@@ -1318,11 +1318,9 @@ namespace 分形2005
         public static int[] getHistogramLong(int[,] sumRGB)
         {//获得每个点之和的分别点数
             int[] histogram = new int[768];
-            int tempRGB;
             foreach (int cv in sumRGB)
             {
-                tempRGB = cv;
-                histogram[tempRGB]++;
+                histogram[cv]++;
             }
             return histogram;
         }
